@@ -7,8 +7,6 @@ using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.VisualBasic;
 using System.Drawing;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 namespace DrameVia
 {
     public partial class Charts : Form
@@ -27,7 +25,7 @@ namespace DrameVia
         public SortedDictionary<byte, string> TickMarkStyles = new SortedDictionary<byte, string>();
         public DataTable TableCSVdata = new DataTable();
         public DataTable TableCSVdata_S2 = new DataTable();
-        string Unit = "";
+        string Unit { get { return CurrentTrace.Unit; } }
         public Trace CurrentTrace;
         public Trace OriginTrace;
         int PointKey = 0;

@@ -329,6 +329,11 @@ namespace DrameVia
             }
         }
 
+        private void CMD_Cancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void Tick_IntervalOffSet_SelectedIndexChanged(object sender, EventArgs e)
         {
 
@@ -634,6 +639,7 @@ namespace DrameVia
             this.CMD_Cancel.TabIndex = 7;
             this.CMD_Cancel.Text = "Cancel";
             this.CMD_Cancel.UseVisualStyleBackColor = true;
+            this.CMD_Cancel.Click += new System.EventHandler(this.CMD_Cancel_Click);
             // 
             // label4
             // 

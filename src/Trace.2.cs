@@ -18,7 +18,7 @@ using System.Windows.Forms;
 namespace DrameVia
 {
     [Serializable]
-    public class Trace : ICloneable
+    public partial class Trace : ICloneable
     {
         #region private_public_Variables
         private string traceName;

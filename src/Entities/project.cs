@@ -93,6 +93,11 @@ namespace DrameVia.Entities
 
     }
 
+    public enum projectStatus
+    {
+        neww
+    }
+
     [Serializable]
     public class setting
     {
