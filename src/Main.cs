@@ -95,6 +95,10 @@ namespace DrameVia
             if (chart != null)
             {
                 chart.Activate();
+                // Mono does not always raise the chart's Activated here, which would call this;
+                // the grid keeps the focus so that Site ID and Site NO can be typed.
+                SelectTrace(path);
+                DGVtraces.Focus();
             }
         }
 

@@ -132,15 +132,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         havePrev = ok;
                     }
                 }
-                for (int i = 0; i < Series.Count; i++)
-                    foreach (var p in Series[i].Points.List)
-                    {
-                        if (p.MarkerStyle != MarkerStyle.Circle || double.IsNaN(p.XValue) || double.IsNaN(p.YValues[0])) continue;
-                        float x = fx(p.XValue), y = fy(p.YValues[0]), d = p.MarkerSize;
-                        using (var b = new SolidBrush(p.Color.IsEmpty ? SeriesColor(i) : p.Color)) g.FillEllipse(b, x - d / 2, y - d / 2, d, d);
-                        if (!string.IsNullOrEmpty(p.Label))
-                            using (var b = new SolidBrush(p.LabelForeColor)) g.DrawString(p.Label, Font, b, x + d / 2, y - d / 2 - Font.Height);
-                    }
                 foreach (var ax in new[] { a.AxisX, a.AxisY })
                 {
                     var map = ax.Mapper(r);
@@ -148,6 +139,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         using (var pen = MakePen(st.BorderColor, 1, st.BorderDashStyle)) Line(g, pen, ax.IsX, map(st.IntervalOffset), r);
                 }
                 g.ResetClip();
+                for (int i = 0; i < Series.Count; i++)
+                    foreach (var p in Series[i].Points.List)
+                    {
+                        if (p.MarkerStyle != MarkerStyle.Circle || double.IsNaN(p.XValue) || double.IsNaN(p.YValues[0])) continue;
+                        float x = fx(p.XValue), y = fy(p.YValues[0]), d = p.MarkerSize;
+                        if (!RectangleF.Inflate(r, 1, 1).Contains(x, y)) continue; // markers and labels may overhang the plot, not stray from it
+                        using (var b = new SolidBrush(p.Color.IsEmpty ? SeriesColor(i) : p.Color)) g.FillEllipse(b, x - d / 2, y - d / 2, d, d);
+                        if (!string.IsNullOrEmpty(p.Label))
+                            using (var b = new SolidBrush(p.LabelForeColor)) g.DrawString(p.Label, Font, b, x + d / 2, y - d / 2 - Font.Height);
+                    }
             }
 
             float top = 2;

@@ -187,7 +187,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public double XValue { get; set; }
         public double[] YValues { get; set; } = new double[1];
         public Color Color { get; set; }
-        public MarkerStyle MarkerStyle { get; set; }
+        internal DataPointCollection Owner;
+        public MarkerStyle MarkerStyle { get; set { field = value; Owner?.Invalidate(); } }
         public int MarkerSize { get; set; } = 5;
         public string Label { get; set; } = "";
         public Color LabelForeColor { get; set; } = Color.Black;
@@ -198,7 +199,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         readonly Series series;
         internal readonly List<DataPoint> List = new List<DataPoint>();
         internal DataPointCollection(Series s) => series = s;
-        public void AddXY(double x, double y) { List.Add(new DataPoint(x, y)); Invalidate(); }
+        public void AddXY(double x, double y) { List.Add(new DataPoint(x, y) { Owner = this }); Invalidate(); }
         public void Clear() { List.Clear(); Invalidate(); }
         public int Count => List.Count;
         public DataPoint this[int i] => List[i];
