@@ -214,6 +214,26 @@ namespace SweepCharts.Tests
         }
 
         [Fact]
+        public void Colors_TraceAndBackgroundTakeTheColourChosen()
+        {
+            string dtf = TestUI.Write("dtf.csv", TestUI.Dtf);
+            using (Main main = TestUI.Open(dtf))
+            {
+                Charts chart = TestUI.Chart(main, dtf);
+                TestUI.Answer("Color", "OK");
+                TestUI.Click(chart, "CMD_Trace_Color");
+                Assert.Equal(Color.Black.ToArgb(), chart.chart1.Series[0].Color.ToArgb());
+                Assert.Equal(chart.chart1.Series[0].Color, main.MenuSelectData.BackColor);
+                TestUI.Answer("Color", "Cancel");
+                TestUI.Click(chart, "CMD_Back_Color");
+                Assert.Equal(Color.White, chart.chart1.ChartAreas[0].BackColor);
+                TestUI.Answer("Color", "OK");
+                TestUI.Click(chart, "CMD_Back_Color");
+                Assert.Equal(Color.Black.ToArgb(), chart.chart1.ChartAreas[0].BackColor.ToArgb());
+            }
+        }
+
+        [Fact]
         public void MajorGrid_AppliesTheDialogsSettingsToTheChosenAxis()
         {
             string dtf = TestUI.Write("dtf.csv", TestUI.Dtf);
@@ -248,19 +268,24 @@ namespace SweepCharts.Tests
             using (Main main = TestUI.Open(dtf))
             {
                 Charts chart = TestUI.Chart(main, dtf);
+                bool cancelled = false;
                 TestUI.WhenShown<MinorGrid>(f =>
                 {
                     ((CheckBox)TestUI.Find(f, "Enable")).Checked = true;
                     TestUI.Find(f, "Interval").Text = "5";
                     ((Button)TestUI.Find(f, "CMD_OK")).PerformClick();
                     TestUI.Find(f, "Interval").Text = "1";
+                    bool closing = false;
+                    f.FormClosing += (s, e) => closing = true;
                     ((Button)TestUI.Find(f, "CMD_Cancel")).PerformClick();
+                    cancelled = closing;
+                    f.Close();
                 });
                 TestUI.Click(chart, "minorGridToolStripMenuItem");
                 Grid grid = chart.chart1.ChartAreas[0].AxisY.MinorGrid;
                 Assert.True(grid.Enabled);
                 Assert.Equal(5, grid.Interval);
-                Assert.Empty(Application.OpenForms.OfType<MinorGrid>());
+                Assert.True(cancelled);
             }
         }
 
