@@ -62,8 +62,6 @@ namespace DrameVia
 
         public void Refresh_Traces_list()
         {
-            // Rows that RemoveTrace deleted go for good here, so that later lookups can read every row.
-            proj.traces.AcceptChanges();
             DGVtraces.Rows.Clear();
             foreach (DataRow row in proj.traces.Rows)
             {

@@ -444,6 +444,8 @@ namespace SweepCharts.Tests
                 Assert.Equal("S-17", main.proj.Find_Trace(vswr)["Site ID"]);
 
                 TestUI.Chart(main, dtf).Close();
+                TestUI.Pump();
+                Assert.Equal(vswr, main.DGVtraces.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
                 TestUI.Chart(main, vswr).Close();
                 TestUI.Pump();
                 Assert.Equal(0, main.DGVtraces.Rows.Count);
