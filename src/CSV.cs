@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Data;
 using System.Linq;
@@ -66,7 +67,8 @@ namespace DrameVia
             }
             catch (IOException ex)
             {
-                if (ex.Message.Contains("cannot access the file"))
+                // Sharing (32) or lock (33) violation, whatever the message's wording.
+                if ((ex.HResult & 0xFFFF) == 32 || (ex.HResult & 0xFFFF) == 33)
                     return true;
             }
             finally
@@ -129,7 +131,7 @@ namespace DrameVia
                 strheaderText = string.Empty;
                 foreach (var x in trace.Markers)
                 {
-                    strheaderText = "M" + x.Key + "," + x.Value.Values.ElementAt(0).XValue + " " + symbol;
+                    strheaderText = "M" + x.Key + "," + x.Value.Values.ElementAt(0).XValue.ToString(CultureInfo.InvariantCulture) + " " + symbol;
                     sb.AppendLine(strheaderText);
                 }
             }
@@ -210,7 +212,7 @@ namespace DrameVia
 
             foreach (DataRow row in trace.Points.Rows)
             {
-                sb.AppendLine(string.Format("{0:0.00}", row[0]) + "," + string.Format("{0:0.00}", row[1]));
+                sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0:0.00}", row[0]) + "," + string.Format(CultureInfo.InvariantCulture, "{0:0.00}", row[1]));
 
             }
 

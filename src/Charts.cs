@@ -7,6 +7,7 @@ using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.VisualBasic;
 using System.Drawing;
+using System.Globalization;
 namespace DrameVia
 {
     public partial class Charts : Form
@@ -606,7 +607,7 @@ namespace DrameVia
             {
                 var trace = tracee;
                 var tempdt = trace.Value.Points.DefaultView.ToTable();
-                for (int i = 0; i < tempdt.Rows.Count - 1; i++)
+                for (int i = 0; i < trace.Value.Points.Rows.Count - 1; i++)
                 {
                     float tempFreq = Convert.ToSingle(trace.Value.Points.Rows[i][0]);
                     float tempFreqp1 = Convert.ToSingle(trace.Value.Points.Rows[i + 1][0]);
@@ -932,7 +933,7 @@ namespace DrameVia
         }
         private void GetMarkerPos(double poss)
         {
-            DrPos = CurrentTrace.Points.Select("convert(" + CurrentTrace.X_Col_name + ",'System.Double') = " + poss);
+            DrPos = CurrentTrace.Points.Select("convert(" + CurrentTrace.X_Col_name + ",'System.Double') = " + poss.ToString(CultureInfo.InvariantCulture));
             if (DrPos.Count() == 0)
             {
                 DataRow dr = CurrentTrace.Points.Select()
@@ -946,7 +947,7 @@ namespace DrameVia
         {
             if (DP.XValue == 0 && DP.YValues[0] == 0)
                 return null;
-            string queryText = "convert(" + CurrentTrace.Points.Columns[0] + ",'System.Double') = " + DP.XValue + " and convert(" + CurrentTrace.Points.Columns[1] + ",'System.Double') = " + DP.YValues[0];
+            string queryText = "convert(" + CurrentTrace.Points.Columns[0] + ",'System.Double') = " + DP.XValue.ToString(CultureInfo.InvariantCulture) + " and convert(" + CurrentTrace.Points.Columns[1] + ",'System.Double') = " + DP.YValues[0].ToString(CultureInfo.InvariantCulture);
             if (CurrentTrace.Points.Select(queryText).Count() > 0)
             {
                 Dictionary<int, float> temp = new Dictionary<int, float>();
@@ -989,7 +990,7 @@ namespace DrameVia
                 DParr = chart1.Series[CurrentTrace.SeriesIndex].Points[PointIndex2];
                 DParr.MarkerStyle = MarkerStyle.None;
                 DParr.Label = "";
-                CurrentTrace.Markers.Remove(PointKey + 1);
+                CurrentTrace.Markers.Remove(FindMarkers(FindingDP));
                 RefreshChart();
                 PrintMarkers(true);
                 FlagEdit = true;
@@ -1007,7 +1008,11 @@ namespace DrameVia
                 string input = Microsoft.VisualBasic.Interaction.InputBox("Enter Frequncey or Distance value", "add Position Marker", "", -1, -1);
                 if (input == "")
                     return;
-                yVal = Convert.ToDouble(input);
+                if (!double.TryParse(input, out yVal))
+                {
+                    MessageBox.Show("Invalid data", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
 
 
 
@@ -1080,6 +1085,7 @@ namespace DrameVia
 
                     DataPoint Marker = new DataPoint(item.Value.ElementAt(0).Value.XValue, item.Value.ElementAt(0).Value.YValues[0]);
                     Dictionary<int, float> pointIndex = GetPointValue(Marker);
+                    if (pointIndex == null) continue;
                     PointIndex2 = Convert.ToInt32(pointIndex.ElementAt(0).Key);
                     if (PointIndex2 == -1)
                     {
@@ -1363,6 +1369,8 @@ namespace DrameVia
                     ScaleChart();
                     CmdLossMode.Checked = false;
                     ((Main)MdiParent).MnuMode_RTLS.Checked = false;
+                    if ((item.Value.findHeader("Scale:").Key != null ? item.Value.Header["Scale:"] : item.Value.graphScale).ToLower() == "vswr")
+                        continue;
                     DataTable temppoint = item.Value.Points;
                     ConvertToVSWR(ref temppoint);
 
@@ -1444,6 +1452,8 @@ namespace DrameVia
                     ScaleChart();
                     CmdVSWRmode.Checked = false;
                     ((Main)MdiParent).MnuMode_VSWR.Checked = false;
+                    if ((item.Value.findHeader("Scale:").Key != null ? item.Value.Header["Scale:"] : item.Value.graphScale).ToLower() == "rtls")
+                        continue;
                     DataTable temppoint = item.Value.Points;
                     ConvertToRTLS(ref temppoint);
                     item.Value.remapMarkers();
@@ -1543,7 +1553,16 @@ namespace DrameVia
                     else
                     {
                         FileInfo ffile = new FileInfo(fileCSV);
-                        Trace TRCS = new Trace(ffile, CSV.GetDataFromCSV(ffile.FullName), Traces.Count);
+                        Trace TRCS;
+                        try
+                        {
+                            TRCS = new Trace(ffile, CSV.GetDataFromCSV(ffile.FullName), Traces.Count);
+                        }
+                        catch
+                        {
+                            MessageBox.Show("imported trace data mismatch", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return;
+                        }
                         if (CurrentTrace.Header["Mode:"] == "DTF" && TRCS.Header["Mode:"] == "DTF")
                         {
                             if (CurrentTrace.findHeader("Scale:").Key != null)
@@ -1734,7 +1753,7 @@ namespace DrameVia
                 if (dr == DialogResult.Yes)
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    if (!CSV.WriteCsv(CurrentTrace, CurrentTrace.FileName))
+                    if (!CSV.WriteCsv(OriginTrace, OriginTrace.FileName))
                     {
                         this.Cursor = Cursors.Default;
                         e.Cancel = true;

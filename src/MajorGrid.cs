@@ -211,8 +211,8 @@ namespace DrameVia
             }
             else
             {
-                // Text that is not a number, or is empty, makes double.Parse throw. Nothing
-                // catches it here, so the fields written before this point keep their new values.
+                // Text that is not a number, or is empty, makes double.Parse throw; CMD_OK_Click
+                // reports it before the owner applies anything to the chart.
                 Owner.majorGrid.Interval = double.Parse(Interval.Text);
             }
 
@@ -349,19 +349,27 @@ namespace DrameVia
         /// The two radio buttons share one container, so only one branch runs. In each branch the
         /// dialog's values are copied into the owner's objects first, and only then is the owner's
         /// matching Set method called, so the call order matters. The dialog stays open after
-        /// Apply.
+        /// Apply. Text that is not a number is refused with "Invalid data" and the chart is left
+        /// as it was.
         /// </summary>
         private void CMD_OK_Click(object sender, EventArgs e)
         {
-            if (AxisY.Checked == true)
+            try
             {
-                GetMajorGridData();
-                ((Charts)base.Owner).SetMajorGridData();
+                if (AxisY.Checked == true)
+                {
+                    GetMajorGridData();
+                    ((Charts)base.Owner).SetMajorGridData();
+                }
+                if (AxisX.Checked == true)
+                {
+                    Get_X_MajorGridData();
+                    ((Charts)base.Owner).Set_X_MajorGridData();
+                }
             }
-            if (AxisX.Checked == true)
+            catch
             {
-                Get_X_MajorGridData();
-                ((Charts)base.Owner).Set_X_MajorGridData();
+                MessageBox.Show("Invalid data", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

@@ -204,7 +204,8 @@ namespace DrameVia
         /// <summary>
         /// Writes the controls into the Y-axis settings objects without redrawing, and CMD_OK_Click
         /// then asks the owner to apply them. Fields are assigned in order, so if a Parse call
-        /// throws on non-numeric or empty text, the fields before it have already changed.
+        /// throws on non-numeric or empty text, the fields before it have already changed, but
+        /// CMD_OK_Click reports it and the chart is not touched.
         /// </summary>
         private void GetMinorGridData()
         {
@@ -313,19 +314,27 @@ namespace DrameVia
         /// <summary>
         /// Applies only the axis currently shown: the form values go into that axis's settings,
         /// then the owner's matching Set method pushes them to the chart. The form is not closed
-        /// here, so Apply can be pressed repeatedly.
+        /// here, so Apply can be pressed repeatedly. Text that is not a number is refused with
+        /// "Invalid data" and the chart is left as it was.
         /// </summary>
         private void CMD_OK_Click(object sender, EventArgs e)
         {
-            if (AxisY.Checked)
+            try
             {
-                this.GetMinorGridData();
-                ((Charts)this.Owner).SetMinorGridData();
+                if (AxisY.Checked)
+                {
+                    this.GetMinorGridData();
+                    ((Charts)this.Owner).SetMinorGridData();
+                }
+                else if (AxisX.Checked)
+                {
+                    this.Get_X_MinorGridData();
+                    ((Charts)this.Owner).Set_X_MinorGridData();
+                }
             }
-            else if (AxisX.Checked)
+            catch
             {
-                this.Get_X_MinorGridData();
-                ((Charts)this.Owner).Set_X_MinorGridData();
+                MessageBox.Show("Invalid data", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
 using System.Windows.Forms;
@@ -269,7 +270,7 @@ namespace DrameVia
                     DataRow[] result = Points.Select(Points.Columns[0].ColumnName + "=" + frequency);
 
                     Dictionary<float, DataPoint> floatandpoint = new Dictionary<float, DataPoint>();
-                    floatandpoint.Add(float.Parse(frequency), new DataPoint(Convert.ToDouble(result[0][0]), Convert.ToDouble(result[0][1])));
+                    floatandpoint.Add(float.Parse(frequency, CultureInfo.InvariantCulture), new DataPoint(Convert.ToDouble(result[0][0]), Convert.ToDouble(result[0][1])));
                     // The marker number is the single character after the first, so M3 gives 3,
                     // and a second M3 throws on Add.
                     Markers.Add(Convert.ToInt32(markerLabel.Substring(1, 1)), floatandpoint);
@@ -298,8 +299,8 @@ namespace DrameVia
 
             for (int index = ColumnsNameIndex + 1, columnsCount = RawData.Rows.Count; index < columnsCount; index++)
             {
-                Points.Rows.Add(Convert.ToDouble(RawData.Rows[index][0]) //value of X
-                    , Convert.ToDouble(RawData.Rows[index][1]) // value of Y
+                Points.Rows.Add(Convert.ToDouble(RawData.Rows[index][0], CultureInfo.InvariantCulture) //value of X
+                    , Convert.ToDouble(RawData.Rows[index][1], CultureInfo.InvariantCulture) // value of Y
                     );
             }
 
@@ -319,7 +320,7 @@ namespace DrameVia
                 // Looks each marker's stored position up in the current Points and rewrites its
                 // DataPoint in place, so markers follow new Y values; the float key's string form
                 // must equal an X value exactly.
-                DataRow[] result = Points.Select(Points.Columns[0].ColumnName + "=" + key);
+                DataRow[] result = Points.Select(Points.Columns[0].ColumnName + "=" + key.ToString(CultureInfo.InvariantCulture));
                 _marker.Value.ElementAt(0).Value.XValue = Convert.ToDouble(result[0].ItemArray[0]);
                 _marker.Value.ElementAt(0).Value.YValues[0] = Convert.ToDouble(result[0].ItemArray[1]);
             }

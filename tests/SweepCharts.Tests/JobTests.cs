@@ -119,6 +119,21 @@ namespace SweepCharts.Tests
                 TestUI.Click(chart, "MnuMaxMarker");
                 Assert.Contains("M1: (1.5 Meter,-12.4)", MarkerText(chart));
                 Assert.True(chart.FlagEdit);
+
+                TestUI.MarkPosition(chart, "2.4");
+                Assert.Contains("M2: (2.5 Meter,-22)", MarkerText(chart));
+                Func<bool> told = TestUI.Answer("ERROR", "OK");
+                TestUI.MarkPosition(chart, "x");
+                Assert.True(told());
+                Assert.Equal(2, chart.CurrentTrace.Markers.Count);
+
+                string zero = TestUI.Write("zero.csv", TestUI.Dtf.Replace("M1,1.5 m", "M1,0 m").Replace("\n0,-30.5", "\n0,0"));
+                main.OpenFiles(new[] { zero });
+                TestUI.Pump();
+                Charts other = TestUI.Chart(main, zero);
+                Assert.Single(other.CurrentTrace.Markers);
+                TestUI.Click(other, "deleteAllToolStripMenuItem");
+                Assert.Empty(other.CurrentTrace.Markers);
             }
         }
 
@@ -167,6 +182,7 @@ namespace SweepCharts.Tests
                 Charts chart = TestUI.Chart(main, dtf);
                 main.MnuMode_VSWR.PerformClick();
                 main.MnuMode_VSWR.PerformClick();
+                chart.CmdVSWRmode.PerformClick();
                 Assert.Equal(1.631, (double)chart.CurrentTrace.Points.Rows[3][1], 3);
                 Assert.Contains("M1: (1.5 Meter,1.631)", MarkerText(chart));
                 Assert.Equal("VSWR", chart.CurrentTrace.Header["Scale:"]);
@@ -177,6 +193,9 @@ namespace SweepCharts.Tests
                 TestUI.Pump();
                 Assert.Equal(-12.4, (double)chart.CurrentTrace.Points.Rows[3][1], 1);
                 Assert.True(main.MnuMode_RTLS.Checked);
+                chart.CmdLossMode.PerformClick();
+                Assert.Equal(-12.4, (double)chart.CurrentTrace.Points.Rows[3][1], 1);
+                Assert.True(chart.CmdLossMode.Checked);
             }
         }
 
@@ -242,6 +261,10 @@ namespace SweepCharts.Tests
                 Charts chart = TestUI.Chart(main, dtf);
                 TestUI.WhenShown<MajorGrid>(f =>
                 {
+                    TestUI.Find(f, "LineWidth").Text = "1.5";
+                    Func<bool> told = TestUI.Answer("ERROR", "OK");
+                    ((Button)TestUI.Find(f, "CMD_OK")).PerformClick();
+                    Assert.True(told());
                     TestUI.Find(f, "Interval").Text = "10";
                     TestUI.Find(f, "LineWidth").Text = "2";
                     TestUI.Find(f, "LineDashStyle").Text = "Dot";
@@ -272,6 +295,11 @@ namespace SweepCharts.Tests
                 TestUI.WhenShown<MinorGrid>(f =>
                 {
                     ((CheckBox)TestUI.Find(f, "Enable")).Checked = true;
+                    TestUI.Find(f, "Interval").Text = "x";
+                    Func<bool> told = TestUI.Answer("ERROR", "OK");
+                    ((Button)TestUI.Find(f, "CMD_OK")).PerformClick();
+                    Assert.True(told());
+                    Assert.False(chart.chart1.ChartAreas[0].AxisY.MinorGrid.Enabled);
                     TestUI.Find(f, "Interval").Text = "5";
                     ((Button)TestUI.Find(f, "CMD_OK")).PerformClick();
                     TestUI.Find(f, "Interval").Text = "1";
@@ -312,11 +340,14 @@ namespace SweepCharts.Tests
                 Assert.Equal(chart.chart1.Series[1].Color, main.MenuSelectData.BackColor);
                 Assert.Contains("M1: (1.5 Meter,-12.402)", MarkerText(chart));
 
-                TestUI.ChooseFile(TestUI.Write("vswr.csv", TestUI.Vswr));
-                Func<bool> told = TestUI.Answer("ERROR", "OK");
-                TestUI.Click(chart, "CMDref");
-                Assert.True(told());
-                Assert.Equal(2, chart.Traces.Count);
+                foreach (string other in new[] { TestUI.Write("vswr.csv", TestUI.Vswr), TestUI.Write("bad.csv", "a,b\n1,2\n") })
+                {
+                    TestUI.ChooseFile(other);
+                    Func<bool> told = TestUI.Answer("ERROR", "OK");
+                    TestUI.Click(chart, "CMDref");
+                    Assert.True(told());
+                    Assert.Equal(2, chart.Traces.Count);
+                }
             }
         }
 
@@ -384,6 +415,16 @@ namespace SweepCharts.Tests
                 Assert.Single(main.MdiChildren);
                 Assert.Equal(TestUI.Dtf, File.ReadAllText(dtf));
 
+                using (new FileStream(dtf, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    Func<bool> inUse = TestUI.Answer("ERROR", "OK");
+                    TestUI.Answer("alarm", "Yes");
+                    chart.Close();
+                    TestUI.Pump();
+                    Assert.True(inUse());
+                    Assert.Single(main.MdiChildren);
+                }
+
                 TestUI.Answer("alarm", "Yes");
                 chart.Close();
                 TestUI.Pump();
@@ -403,6 +444,20 @@ namespace SweepCharts.Tests
                 TestUI.Pump();
                 Assert.Empty(main.MdiChildren);
                 Assert.Contains("M2,0 m", File.ReadAllText(dtf));
+
+                main.OpenFiles(new[] { dtf });
+                TestUI.Pump();
+                chart = TestUI.Chart(main, dtf);
+                TestUI.Click(chart, "deleteAllToolStripMenuItem");
+                string second = TestUI.Write("second.csv", TestUI.Dtf);
+                TestUI.ChooseFile(second);
+                TestUI.Click(chart, "CMDref");
+                main.MenuSelectData.DropDownItems.OfType<ToolStripMenuItem>().First(x => x.Text == "second.csv").PerformClick();
+                TestUI.Answer("alarm", "Yes");
+                chart.Close();
+                TestUI.Pump();
+                Assert.DoesNotContain("M2,0 m", File.ReadAllText(dtf));
+                Assert.Equal(TestUI.Dtf, File.ReadAllText(second));
             }
         }
 

@@ -1,5 +1,8 @@
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using DrameVia;
 using DrameVia.Entities;
 using Xunit;
@@ -112,6 +115,34 @@ namespace SweepCharts.Tests
                 Assert.Equal("-", main.Limit.Text);
                 Assert.Equal(0, chart.LimitLine);
                 Assert.Equal(8, chart.CurrentTrace.Points.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void DecimalCommaCulture_ReadsMarksConvertsAndWritesPointNumbers()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                string dtf = TestUI.Write("dtf.csv", TestUI.Dtf);
+                using (Main main = TestUI.Open(dtf))
+                {
+                    Charts chart = TestUI.Chart(main, dtf);
+                    main.CmdMarkers.PerformClick();
+                    main.MnuMode_VSWR.PerformClick();
+                    TestUI.MarkPosition(chart, "2,4");
+                    TestUI.Answer("alarm", "Yes");
+                    chart.Close();
+                    TestUI.Pump();
+                }
+                string[] lines = File.ReadAllLines(dtf);
+                Assert.Equal(new[] { "M1,1.5 m", "M2,2.5 m" }, lines.Skip(6).Take(2));
+                Assert.Equal("3.50,1.10", lines.Last());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }

@@ -115,6 +115,17 @@ namespace SweepCharts.Tests
             return () => shown;
         }
 
+        /// <summary>Types the value into Mark Position's prompt and presses OK.</summary>
+        public static void MarkPosition(Charts chart, string value)
+        {
+            WhenShown<Form>(f =>
+            {
+                f.Controls.OfType<TextBox>().First().Text = value;
+                f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            }, "add Position Marker");
+            Click(chart, "MnuPosMarker");
+        }
+
         /// <summary>Types the path into the open-file dialog and presses Open.</summary>
         public static void ChooseFile(string path)
         {
