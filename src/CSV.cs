@@ -97,7 +97,7 @@ namespace DrameVia
             string strHeader = "  ";
             StringBuilder sb = new StringBuilder();
             sb.AppendLine(strHeader);
-            string strheaderText = string.Empty.ToString();
+            string strheaderText = string.Empty;
 
             if (trace.Header.Count>0)
             {
@@ -158,12 +158,12 @@ namespace DrameVia
                 lblColName = trace.X_Col_name;
             }
 
-            if (trace.Header["Mode:"].ToString().ToLower()=="dtf")
+            if (trace.Header["Mode:"].ToLower()=="dtf")
             {
                 if ( trace.findHeader("Scale:").Key!=null)
                 {
 
-                    if(trace.Header["Scale:"].ToString().ToLower()=="vswr")
+                    if(trace.Header["Scale:"].ToLower()=="vswr")
                     {
                         sb.AppendLine(lblColName + "," + trace.Y_Col_name);
                     }
@@ -190,17 +190,17 @@ namespace DrameVia
 
 
 
-            else if (trace.Header["Mode:"].ToString().ToLower() == "cable loss")
+            else if (trace.Header["Mode:"].ToLower() == "cable loss")
             {
 
                 sb.AppendLine(lblColName + "," + trace.Y_Col_name + "(dB)");
             }
 
-            else if (trace.Header["Mode:"].ToString().ToLower() == "vswr")
+            else if (trace.Header["Mode:"].ToLower() == "vswr")
             {
                 sb.AppendLine(lblColName + "," + trace.Y_Col_name);
             }
-            else if (trace.Header["Mode:"].ToString().ToLower() == "rtls")
+            else if (trace.Header["Mode:"].ToLower() == "rtls")
             {
                 sb.AppendLine(lblColName + "," + trace.Y_Col_name + "(dB)");
             }

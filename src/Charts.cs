@@ -238,22 +238,22 @@ namespace DrameVia
                 {
                     item.Text = "";
                 }
-                if (CurrentTrace.Header["Mode:"].ToString().ToLower() == "cable loss")
-                    chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"].ToString();
-                else if (CurrentTrace.Header["Mode:"].ToString().ToLower() == "rtls")
-                    chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"].ToString();
-                else if (CurrentTrace.Header["Mode:"].ToString().ToLower() == "vswr")
-                    chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"].ToString();
+                if (CurrentTrace.Header["Mode:"].ToLower() == "cable loss")
+                    chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"];
+                else if (CurrentTrace.Header["Mode:"].ToLower() == "rtls")
+                    chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"];
+                else if (CurrentTrace.Header["Mode:"].ToLower() == "vswr")
+                    chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"];
                 else
                 {
                     if (CurrentTrace.findHeader("Scale:").Key!=null)                       
                     {
-                        chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"].ToString() + "(" + CurrentTrace.Header["Scale:"].ToString() +")" ;
+                        chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"] + "(" + CurrentTrace.Header["Scale:"] +")" ;
                     }
                         
                     else
                     {
-                        chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"].ToString() + "(" + CurrentTrace.graphScale + ")";
+                        chart1.Titles["Header"].Text = CurrentTrace.Header["Mode:"] + "(" + CurrentTrace.graphScale + ")";
                     }
                         
                 }
@@ -762,7 +762,7 @@ namespace DrameVia
                 {
                     DataPoint Marker = new DataPoint(item.Value.Values.ElementAt(0).XValue, item.Value.Values.ElementAt(0).YValues[0]);
                     Dictionary<int, float> pointIndex = GetPointValue(Marker);
-                    PointIndex2 = Convert.ToInt32(pointIndex.ElementAt(0).Key);
+                    PointIndex2 = pointIndex.ElementAt(0).Key;
                     if (PointIndex2 == -1) continue;
                     DParr = chart1.Series[CurrentTrace.SeriesIndex].Points[PointIndex2];
                     if (DParr != null)
@@ -815,7 +815,7 @@ namespace DrameVia
                 {
                     DataPoint Marker = new DataPoint(item.Value.Values.ElementAt(0).XValue, item.Value.Values.ElementAt(0).YValues[0]);
                     Dictionary<int, float> pointIndex = GetPointValue(Marker);
-                    PointIndex2 = Convert.ToInt32(pointIndex.ElementAt(0).Key);
+                    PointIndex2 = pointIndex.ElementAt(0).Key;
                     if (PointIndex2 == -1) continue;
                     DParr = chart1.Series[CurrentTrace.SeriesIndex].Points[PointIndex2];
                     if (DParr != null)
@@ -886,7 +886,7 @@ namespace DrameVia
                 int[] d = CurrentTrace.Markers.Keys.ToArray<int>();
                 Array.Sort(d);
                 int lastone = d[d.Length - 1];
-                return Convert.ToInt32(lastone) + 1;
+                return lastone + 1;
             }
         }
         private void EditMarker(double MarkerX, double MarkerY)
@@ -896,7 +896,7 @@ namespace DrameVia
                 DataPoint DP = new DataPoint();
                 DataPoint MarkerPoint = new DataPoint(MarkerX, MarkerY);
                 Dictionary<int, float> pointIndex = GetPointValue(MarkerPoint);
-                PointIndex2 = Convert.ToInt32(pointIndex.ElementAt(0).Key);
+                PointIndex2 = pointIndex.ElementAt(0).Key;
                 if (PointIndex2 == -1)
                 {
                     return;
@@ -982,7 +982,7 @@ namespace DrameVia
                 DataPoint FindingDP = new DataPoint(PxVal, PyVal);
                 Dictionary<int, float> pointIndex = GetPointValue(FindingDP);
                 if (pointIndex == null) return;
-                PointIndex2 = Convert.ToInt32(pointIndex.ElementAt(0).Key);
+                PointIndex2 = pointIndex.ElementAt(0).Key;
                 if (PointIndex2 == -1)
                 {
                     return;
@@ -1027,7 +1027,7 @@ namespace DrameVia
 
                         DataPoint MarkerPoint = new DataPoint(Convert.ToDouble(FoundDataRow[0].ItemArray[0]), Convert.ToDouble(FoundDataRow[0].ItemArray[1]));
                         Dictionary<int, float> pointIndex = GetPointValue(MarkerPoint);
-                        PointIndex2 = Convert.ToInt32(pointIndex.ElementAt(0).Key);
+                        PointIndex2 = pointIndex.ElementAt(0).Key;
                         if (PointIndex2 == -1)
                         {
                             return;
@@ -1086,7 +1086,7 @@ namespace DrameVia
                     DataPoint Marker = new DataPoint(item.Value.ElementAt(0).Value.XValue, item.Value.ElementAt(0).Value.YValues[0]);
                     Dictionary<int, float> pointIndex = GetPointValue(Marker);
                     if (pointIndex == null) continue;
-                    PointIndex2 = Convert.ToInt32(pointIndex.ElementAt(0).Key);
+                    PointIndex2 = pointIndex.ElementAt(0).Key;
                     if (PointIndex2 == -1)
                     {
                         continue;
@@ -1131,7 +1131,7 @@ namespace DrameVia
                         DataPoint DParr = new DataPoint();
                         DataPoint Marker = new DataPoint(DragXval, DragYval);
                         Dictionary<int, float> pointIndex = GetPointValue(Marker);
-                        PointIndex2 = Convert.ToInt32(pointIndex.ElementAt(0).Key);
+                        PointIndex2 = pointIndex.ElementAt(0).Key;
                         if (PointIndex2 == -1)
                         {
                             return;
@@ -1170,7 +1170,7 @@ namespace DrameVia
                         Dictionary<int, float> pointIndex = GetPointValue(Marker);
                         if (pointIndex == null)
                             return;
-                        PointIndex2 = Convert.ToInt32(pointIndex.ElementAt(0).Key);
+                        PointIndex2 = pointIndex.ElementAt(0).Key;
                         if (PointIndex2 == -1)
                         {
                             return;

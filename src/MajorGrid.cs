@@ -61,7 +61,7 @@ namespace DrameVia
         {
             // This local hides Form.Owner; both it and base.Owner refer to the same owning form.
             Charts Owner = ((Charts)base.Owner);
-            if (((Charts)base.Owner).majorGrid.Enable == true)
+            if (Owner.majorGrid.Enable == true)
             {
                 Enable.Checked = true;
             }
@@ -79,7 +79,7 @@ namespace DrameVia
             LineDashStyle.SelectedItem = Owner.majorGrid.LineDashStyle.ToString();
             LineWidth.Text = Owner.majorGrid.LineWidth.ToString();
 
-            Mark_Enable.Checked = ((Charts)base.Owner).majorGridMark.Enable;
+            Mark_Enable.Checked = Owner.majorGridMark.Enable;
             Tick_Interval.Text = Owner.majorGridMark.Interval.ToString();
             Tick_IntervalOffSet.Text = Owner.majorGridMark.IntervalOffSet.ToString();
             Tick_LineColor.BackColor = Owner.majorGridMark.LineColor;
@@ -98,14 +98,14 @@ namespace DrameVia
         {
             Charts Owner = ((Charts)base.Owner);
 
-            Enable.Checked = ((Charts)base.Owner).X_majorGrid.Enable;
+            Enable.Checked = Owner.X_majorGrid.Enable;
             Interval.Text = Owner.X_majorGrid.Interval.ToString();
             IntervalOffSet.Text = Owner.X_majorGrid.IntervalOffSet.ToString();
             LineColor.BackColor = Owner.X_majorGrid.LineColor;
             LineDashStyle.SelectedItem = Owner.X_majorGrid.LineDashStyle.ToString();
             LineWidth.Text = Owner.X_majorGrid.LineWidth.ToString();
 
-            Mark_Enable.Checked = ((Charts)base.Owner).X_majorGridMark.Enable;
+            Mark_Enable.Checked = Owner.X_majorGridMark.Enable;
             Tick_Interval.Text = Owner.X_majorGridMark.Interval.ToString();
             Tick_IntervalOffSet.Text = Owner.X_majorGridMark.IntervalOffSet.ToString();
             Tick_LineColor.BackColor = Owner.X_majorGridMark.LineColor;
@@ -232,7 +232,7 @@ namespace DrameVia
             Owner.majorGrid.LineColor = LineColor.BackColor;
             // Looks up the enum key by its display text and casts it to ChartDashStyle; this works
             // because the list was filled from the same dictionary values.
-            Owner.majorGrid.LineDashStyle = (ChartDashStyle)((Charts)base.Owner).ChartLineStyles.Where(x => x.Value == LineDashStyle.Text).FirstOrDefault().Key;
+            Owner.majorGrid.LineDashStyle = (ChartDashStyle)Owner.ChartLineStyles.Where(x => x.Value == LineDashStyle.Text).FirstOrDefault().Key;
             // The width must be whole-number text; "1.5" makes int.Parse throw.
             Owner.majorGrid.LineWidth = int.Parse(LineWidth.Text);
             Owner.majorGridMark.Enable = this.Mark_Enable.Checked;
@@ -265,11 +265,11 @@ namespace DrameVia
             }
 
             Owner.majorGridMark.LineColor = Tick_LineColor.BackColor;
-            Owner.majorGridMark.LineDashStyle = (ChartDashStyle)((Charts)base.Owner).ChartLineStyles.Where(x => x.Value == Tick_LineDashStyle.Text).FirstOrDefault().Key;
+            Owner.majorGridMark.LineDashStyle = (ChartDashStyle)Owner.ChartLineStyles.Where(x => x.Value == Tick_LineDashStyle.Text).FirstOrDefault().Key;
             Owner.majorGridMark.LineWidth = int.Parse(Tick_LineWidth.Text);
             // The tick size accepts fractions, unlike the two widths.
             Owner.majorGridMark.Size = float.Parse(Tick_Size.Text);
-            Owner.majorGridMark.tickMarkStyle = (TickMarkStyle)((Charts)base.Owner).TickMarkStyles.Where(x => x.Value == Tick_MarkStyle.Text).FirstOrDefault().Key;
+            Owner.majorGridMark.tickMarkStyle = (TickMarkStyle)Owner.TickMarkStyles.Where(x => x.Value == Tick_MarkStyle.Text).FirstOrDefault().Key;
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace DrameVia
             }
 
             Owner.X_majorGrid.LineColor = LineColor.BackColor;
-            Owner.X_majorGrid.LineDashStyle = (ChartDashStyle)((Charts)base.Owner).ChartLineStyles.Where(x => x.Value == LineDashStyle.Text).FirstOrDefault().Key;
+            Owner.X_majorGrid.LineDashStyle = (ChartDashStyle)Owner.ChartLineStyles.Where(x => x.Value == LineDashStyle.Text).FirstOrDefault().Key;
             Owner.X_majorGrid.LineWidth = int.Parse(LineWidth.Text);
 
             Owner.X_majorGridMark.Enable = this.Mark_Enable.Checked;
@@ -339,10 +339,10 @@ namespace DrameVia
             }
 
             Owner.X_majorGridMark.LineColor = Tick_LineColor.BackColor;
-            Owner.X_majorGridMark.LineDashStyle = (ChartDashStyle)((Charts)base.Owner).ChartLineStyles.Where(x => x.Value == Tick_LineDashStyle.Text).FirstOrDefault().Key;
+            Owner.X_majorGridMark.LineDashStyle = (ChartDashStyle)Owner.ChartLineStyles.Where(x => x.Value == Tick_LineDashStyle.Text).FirstOrDefault().Key;
             Owner.X_majorGridMark.LineWidth = int.Parse(Tick_LineWidth.Text);
             Owner.X_majorGridMark.Size = float.Parse(Tick_Size.Text);
-            Owner.X_majorGridMark.tickMarkStyle = (TickMarkStyle)((Charts)base.Owner).TickMarkStyles.Where(x => x.Value == Tick_MarkStyle.Text).FirstOrDefault().Key;
+            Owner.X_majorGridMark.tickMarkStyle = (TickMarkStyle)Owner.TickMarkStyles.Where(x => x.Value == Tick_MarkStyle.Text).FirstOrDefault().Key;
         }
 
         /// <summary>

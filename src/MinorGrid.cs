@@ -149,14 +149,14 @@ namespace DrameVia
         private void SetGUIdata()
         {
             var Chart = (Charts)this.Owner;
-            Enable.Checked = ((Charts)this.Owner).minorGrid.Enable;
+            Enable.Checked = Chart.minorGrid.Enable;
             Interval.Text = Chart.minorGrid.Interval.ToString();
             IntervalOffSet.Text = Chart.minorGrid.IntervalOffSet.ToString();
             LineColor.BackColor = Chart.minorGrid.LineColor;
             LineDashStyle.SelectedItem = Chart.minorGrid.LineDashStyle.ToString();
             LineWidth.Text = Chart.minorGrid.LineWidth.ToString();
 
-            Mark_Enable.Checked = ((Charts)this.Owner).minorGridMark.Enable;
+            Mark_Enable.Checked = Chart.minorGridMark.Enable;
             Tick_Interval.Text = Chart.minorGridMark.Interval.ToString();
             Tick_IntervalOffSet.Text = Chart.minorGridMark.IntervalOffSet.ToString();
             Tick_LineColor.BackColor = Chart.minorGridMark.LineColor;
@@ -171,14 +171,14 @@ namespace DrameVia
         private void Set_X_GUIdata()
         {
             var Chart = (Charts)this.Owner;
-            Enable.Checked = ((Charts)this.Owner).X_minorGrid.Enable;
+            Enable.Checked = Chart.X_minorGrid.Enable;
             Interval.Text = Chart.X_minorGrid.Interval.ToString();
             IntervalOffSet.Text = Chart.X_minorGrid.IntervalOffSet.ToString();
             LineColor.BackColor = Chart.X_minorGrid.LineColor;
             LineDashStyle.SelectedItem = Chart.X_minorGrid.LineDashStyle.ToString();
             LineWidth.Text = Chart.X_minorGrid.LineWidth.ToString();
 
-            Mark_Enable.Checked = ((Charts)this.Owner).X_minorGridMark.Enable;
+            Mark_Enable.Checked = Chart.X_minorGridMark.Enable;
             Tick_Interval.Text = Chart.X_minorGridMark.Interval.ToString();
             Tick_IntervalOffSet.Text = Chart.X_minorGridMark.IntervalOffSet.ToString();
             Tick_LineColor.BackColor = Chart.X_minorGridMark.LineColor;
@@ -231,7 +231,7 @@ namespace DrameVia
 
             // Reverse lookup: finds the pair whose display name equals the chosen text and casts
             // its Key to the chart's dash style enum.
-            Chart.minorGrid.LineDashStyle = (ChartDashStyle)((Charts)this.Owner).ChartLineStyles.FirstOrDefault(x => x.Value == LineDashStyle.Text).Key;
+            Chart.minorGrid.LineDashStyle = (ChartDashStyle)Chart.ChartLineStyles.FirstOrDefault(x => x.Value == LineDashStyle.Text).Key;
             Chart.minorGrid.LineWidth = int.Parse(LineWidth.Text);
 
             Chart.minorGridMark.Enable = Mark_Enable.Checked;
@@ -250,7 +250,7 @@ namespace DrameVia
                 Chart.minorGridMark.IntervalOffSet = double.Parse(Tick_IntervalOffSet.Text);
             Chart.minorGridMark.LineColor = Tick_LineColor.BackColor;
 
-            Chart.minorGridMark.LineDashStyle = (ChartDashStyle)((Charts)this.Owner).ChartLineStyles.FirstOrDefault(x => x.Value == Tick_LineDashStyle.Text).Key;
+            Chart.minorGridMark.LineDashStyle = (ChartDashStyle)Chart.ChartLineStyles.FirstOrDefault(x => x.Value == Tick_LineDashStyle.Text).Key;
 
             Chart.minorGridMark.LineWidth = int.Parse(Tick_LineWidth.Text);
             // Tick size is parsed as a float, unlike the integer line widths, so "1.5" is accepted
@@ -258,7 +258,7 @@ namespace DrameVia
             Chart.minorGridMark.Size = float.Parse(Tick_Size.Text);
 
             // Same reverse lookup as the dash style, against the owner's TickMarkStyles pairs.
-            Chart.minorGridMark.tickMarkStyle = (TickMarkStyle)((Charts)this.Owner).TickMarkStyles.FirstOrDefault(x => x.Value == Tick_MarkStyle.Text).Key;
+            Chart.minorGridMark.tickMarkStyle = (TickMarkStyle)Chart.TickMarkStyles.FirstOrDefault(x => x.Value == Tick_MarkStyle.Text).Key;
         }   
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace DrameVia
 
             Chart.X_minorGrid.LineColor = LineColor.BackColor;
 
-            Chart.X_minorGrid.LineDashStyle = (ChartDashStyle)((Charts)this.Owner).ChartLineStyles.FirstOrDefault(x => x.Value == LineDashStyle.Text).Key;
+            Chart.X_minorGrid.LineDashStyle = (ChartDashStyle)Chart.ChartLineStyles.FirstOrDefault(x => x.Value == LineDashStyle.Text).Key;
             Chart.X_minorGrid.LineWidth = int.Parse(LineWidth.Text);
 
             Chart.X_minorGridMark.Enable = Mark_Enable.Checked;
@@ -304,12 +304,12 @@ namespace DrameVia
                 Chart.X_minorGridMark.IntervalOffSet = double.Parse(Tick_IntervalOffSet.Text);
             Chart.X_minorGridMark.LineColor = Tick_LineColor.BackColor;
 
-            Chart.X_minorGridMark.LineDashStyle = (ChartDashStyle)((Charts)this.Owner).ChartLineStyles.FirstOrDefault(x => x.Value == Tick_LineDashStyle.Text).Key;
+            Chart.X_minorGridMark.LineDashStyle = (ChartDashStyle)Chart.ChartLineStyles.FirstOrDefault(x => x.Value == Tick_LineDashStyle.Text).Key;
 
             Chart.X_minorGridMark.LineWidth = int.Parse(Tick_LineWidth.Text);
             Chart.X_minorGridMark.Size = float.Parse(Tick_Size.Text);
 
-            Chart.X_minorGridMark.tickMarkStyle = (TickMarkStyle)((Charts)this.Owner).TickMarkStyles.FirstOrDefault(x => x.Value == Tick_MarkStyle.Text).Key;
+            Chart.X_minorGridMark.tickMarkStyle = (TickMarkStyle)Chart.TickMarkStyles.FirstOrDefault(x => x.Value == Tick_MarkStyle.Text).Key;
         }   
         /// <summary>
         /// Applies only the axis currently shown: the form values go into that axis's settings,
