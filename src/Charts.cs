@@ -603,10 +603,8 @@ namespace DrameVia
             if (limitvalue == 0)
                 return;
             RefreshChart();
-            foreach (var tracee in Traces)
+            foreach (var trace in Traces)
             {
-                var trace = tracee;
-                var tempdt = trace.Value.Points.DefaultView.ToTable();
                 for (int i = 0; i < trace.Value.Points.Rows.Count - 1; i++)
                 {
                     float tempFreq = Convert.ToSingle(trace.Value.Points.Rows[i][0]);
@@ -635,9 +633,8 @@ namespace DrameVia
             }
             RefreshChart();
             AddStripLine();
-            foreach (var tracee in Traces)
+            foreach (var trace in Traces)
             {
-                var trace = tracee;
                 for (int i = 0; i < chart1.Series[trace.Value.SeriesIndex].Points.Count; i++)
                 {
                     try
@@ -1616,7 +1613,6 @@ namespace DrameVia
                         }
                         else if (CurrentTrace.Header["Mode:"].ToLower() == "cable loss" && TRCS.Header["Mode:"].ToLower() == "cable loss" || CurrentTrace.Header["Mode:"].ToLower() == "rtls" && TRCS.Header["Mode:"].ToLower() == "rtls" || CurrentTrace.Header["Mode:"].ToLower() == "vswr" && TRCS.Header["Mode:"].ToLower() == "vswr")
                         {
-                            DataTable temppoints = TRCS.Points;
                             TRCS.remapMarkers();
                         }
                         else
@@ -1710,8 +1706,7 @@ namespace DrameVia
             Traces.Clear();
             Traces.Add(0, CurrentTrace);
 
-            Series temp1 = new Series();
-            temp1 = chart1.Series[0];
+            Series temp1 = chart1.Series[0];
             chart1.Series.Clear();
             chart1.Series.Add(temp1);
 
