@@ -76,7 +76,7 @@ namespace DrameVia
         bool FlagMouseDown = false;
         bool FlagMouseMove = false;
         byte DBLclickTimes = 0;
-        int bb = 0;
+        int PostPaintCount = 0;
         DataTable TBLCompRef = new DataTable();
         int LastWidth = 0;
         int LastHeight = 0;
@@ -1210,13 +1210,13 @@ namespace DrameVia
             }
             else
             {
-                if (bb == 0)
+                if (PostPaintCount == 0)
                 {
                     SetMarkers();
                 }
-                if (bb > 5)
-                    bb = 5;
-                bb++;
+                if (PostPaintCount > 5)
+                    PostPaintCount = 5;
+                PostPaintCount++;
             }
 
 
