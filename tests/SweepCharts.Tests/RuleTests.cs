@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SweepCharts.Tests
 {
-    /// <summary>The rules, branches and error paths that the jobs rest on.</summary>
+    /// <summary>The rules, branches and error paths that the user actions rest on.</summary>
     public class RuleTests
     {
         static Trace Read(string name, string text)

@@ -9,8 +9,8 @@ using Xunit;
 
 namespace SweepCharts.Tests
 {
-    /// <summary>One test a job of the program, each started from Main as a user starts it.</summary>
-    public class JobTests
+    /// <summary>One test per user action, each started from Main as a user starts it.</summary>
+    public class UserActionTests
     {
         static ToolStripItem ToolButton(Main main, string name)
         {
